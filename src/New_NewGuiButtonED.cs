@@ -7,13 +7,13 @@ public GameObject NewGUI_Resume;
 public GameObject NewGUI_MainMenu;
 public GameObject NewGUI_Exit;
 public GameObject StartButtons;
-private string levethisName;
+private string thisLevelName;
 	// Use this for initialization
 	void Start () {
 		// The game stays paused and muted until StartButton or Resume is pressed.
 		Time.timeScale = 0f;
 		AudioListener.volume = 0f;
-		levethisName = Application.loadedLevelName;
+		thisLevelName = Application.loadedLevelName;
 	}
 	
 	// Update is called once per frame
@@ -52,7 +52,7 @@ private string levethisName;
 		if (buttonName == "NewGUI_Exit") 
 		{
 			// This reloads the scene that was loaded when Start ran.
-			Application.LoadLevel(levethisName);
+			Application.LoadLevel(thisLevelName);
 		}
 		if (buttonName == "NewGUI_MainMenu") 
 		{
